@@ -108,6 +108,14 @@ namespace MessengerAPI
         [DispId(0x51e)]
         public virtual extern object StartVideo([In][MarshalAs(UnmanagedType.Struct)] object vContact);
         
+        [DispId(0x51f)]
+        public virtual extern object MyGroups
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            [return: MarshalAs(UnmanagedType.IDispatch)]
+            get;
+        }
+        
         [return: MarshalAs(UnmanagedType.IDispatch)]
         [DispId(0x520)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
@@ -228,6 +236,14 @@ namespace MessengerAPI
         [DispId(0x51e)]
         [return: MarshalAs(UnmanagedType.IDispatch)]
         public virtual extern object StartVideo([In][MarshalAs(UnmanagedType.Struct)] object vContact);
+        
+        [DispId(0x51f)]
+        public virtual extern object MyGroups
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            [return: MarshalAs(UnmanagedType.IDispatch)]
+            get;
+        }
         
         [DispId(0x520)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]

@@ -350,4 +350,142 @@ namespace MessengerAPI {
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         new System.Collections.IEnumerator GetEnumerator();
     }
+    
+    [ComImport()]
+    [GuidAttribute("D50C3286-0F89-48F8-B204-3604629DEE10")]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute((System.Int16)(4160))]
+    public interface IMessenger2 {
+        
+        [DispIdAttribute(1311)]
+        object MyGroups {
+            [return: MarshalAs(UnmanagedType.IDispatch)]
+            get;
+        }
+    }
+    
+    [ComImport()]
+    [GuidAttribute("D50C3386-0F89-48F8-B204-3604629DEE10")]
+    [CoClassAttribute(typeof(MessengerAPI.MessengerClass))]
+    public interface Messenger : MessengerAPI.IMessenger3, MessengerAPI.DMessengerEvents_Event {
+    }
+    
+    [ComImport()]
+    [GuidAttribute("D50C3386-0F89-48F8-B204-3604629DEE10")]
+    [CoClassAttribute(typeof(MessengerAPI.MessengerNativeClass))]
+    public interface MessengerNative : MessengerAPI.IMessenger3, MessengerAPI.DMessengerEvents_Event {
+    }
+    
+    public interface DMessengerEvents_Event {
+    }
+    
+    [ComImport()]
+    [GuidAttribute("D6B0E4C8-FAD6-4885-B271-0DC5A584ADF8")]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute((System.Int16)(4160))]
+    public interface IMessengerWindow {
+        
+        [DispIdAttribute(2053)]
+        void Close();
+        
+        [DispIdAttribute(2048)]
+        int HWND {
+            get;
+        }
+        
+        [DispIdAttribute(2049)]
+        int Left {
+            get;
+            [param: In]
+            set;
+        }
+        
+        [DispIdAttribute(2050)]
+        int Top {
+            get;
+            [param: In]
+            set;
+        }
+        
+        [DispIdAttribute(2051)]
+        int Width {
+            get;
+            [param: In]
+            set;
+        }
+        
+        [DispIdAttribute(2052)]
+        int Height {
+            get;
+            [param: In]
+            set;
+        }
+        
+        [DispIdAttribute(2055)]
+        bool IsClosed {
+            get;
+        }
+        
+        [DispIdAttribute(2054)]
+        void Show();
+        
+        [IndexerNameAttribute("Property")]
+        [DispIdAttribute(2056)]
+        object this[[InAttribute()][ComAliasName("MessengerAPI.MWINDOWPROPERTY")] MWINDOWPROPERTY ePropType] {
+            [return: MarshalAs(UnmanagedType.Struct)]
+            get;
+            [param: In]
+            [param: MarshalAs(UnmanagedType.Struct)]
+            set;
+        }
+    }
+    
+    public enum MISTATUS {
+        MISTATUS_UNKNOWN = 0,
+        MISTATUS_OFFLINE = 1,
+        MISTATUS_ONLINE = 2,
+        MISTATUS_INVISIBLE = 6,
+        MISTATUS_BUSY = 10,
+        MISTATUS_BE_RIGHT_BACK = 14,
+        MISTATUS_IDLE = 18,
+        MISTATUS_AWAY = 34,
+        MISTATUS_ON_THE_PHONE = 50,
+        MISTATUS_OUT_TO_LUNCH = 66,
+    }
+    
+    public enum MPHONE_TYPE {
+        MPHONE_TYPE_ALL = -1,
+        MPHONE_TYPE_HOME = 0,
+        MPHONE_TYPE_WORK = 1,
+        MPHONE_TYPE_MOBILE = 2,
+        MPHONE_TYPE_CUSTOM = 3,
+    }
+    
+    public enum MOPTIONPAGE {
+        MOPT_GENERAL_PAGE = 0,
+        MOPT_PRIVACY_PAGE = 1,
+        MOPT_EXCHANGE_PAGE = 2,
+        MOPT_ACCOUNTS_PAGE = 3,
+        MOPT_CONNECTION_PAGE = 4,
+        MOPT_PREFERENCES_PAGE = 5,
+        MOPT_SERVICES_PAGE = 6,
+        MOPT_PHONE_PAGE = 7,
+    }
+    
+    public enum MCONTACTPROPERTY {
+        MCONTACTPROP_INVALID_PROPERTY = -1,
+        MCONTACTPROP_GROUPS_PROPERTY = 0,
+        MCONTACTPROP_EMAIL = 1,
+    }
+    
+    public enum MMESSENGERPROPERTY {
+        MMESSENGERPROP_VERSION = 0,
+        MMESSENGERPROP_PLAYERVERSION = 1,
+    }
+    
+    public enum MWINDOWPROPERTY {
+        MWINDOWPROP_INVALID_PROPERTY = -1,
+        MWINDOWPROP_VIEW_SIDEBAR = 0,
+        MWINDOWPROP_VIEW_TOOLBAR = 1,
+        MWINDOWPROP_VIEW_STATUSBAR = 2,
+        MWINDOWPROP_VIEW_TEXTSIZE = 3,
+    }
 }
