@@ -7,8 +7,8 @@ namespace MessengerAPI
     [ComImport]
     [Guid("B69003B3-C55E-4B48-836C-BC5946FC3B28")]
     [ComSourceInterfaces("MessengerAPI.DMessengerEvents\0\0")]
-    [TypeLibType((short)0xb)]
-    [ClassInterface((short)0)]
+    [TypeLibType(TypeLibTypeFlags.FAppObject | TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FPreDeclId)]
+    [ClassInterface(ClassInterfaceType.None)]
     public class MessengerClass : IMessenger3, Messenger, DMessengerEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
@@ -135,8 +135,8 @@ namespace MessengerAPI
 
     [ComImport]
     [Guid("DF66AFC9-C61D-404A-B535-64FBF91D420F")]
-    [TypeLibType((short)0xb)]
-    [ClassInterface((short)0)]
+    [TypeLibType(TypeLibTypeFlags.FAppObject | TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FPreDeclId)]
+    [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("MessengerAPI.DMessengerEvents\0\0")]
     public class MessengerNativeClass : IMessenger3, MessengerNative, DMessengerEvents_Event
     {

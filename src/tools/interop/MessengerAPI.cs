@@ -9,7 +9,7 @@ namespace MessengerAPI {
     
     [ComImport()]
     [GuidAttribute("D50C3386-0F89-48F8-B204-3604629DEE10")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute((System.Int16)(4160))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IMessenger3 : MessengerAPI.IMessenger2 {
         
         [DispIdAttribute(1285)]
@@ -127,7 +127,7 @@ namespace MessengerAPI {
     
     [ComImport()]
     [GuidAttribute("E7479A0F-BB19-44A5-968F-6F41D93EE0BC")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute((System.Int16)(4160))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IMessengerContact {
         
         [DispIdAttribute(1536)]
@@ -197,7 +197,7 @@ namespace MessengerAPI {
     
     [ComImport()]
     [GuidAttribute("E7479A0D-BB19-44A5-968F-6F41D93EE0BC")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute((System.Int16)(4160))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [DefaultMemberAttribute("Item")]
     public interface IMessengerContacts : System.Collections.IEnumerable {
         
@@ -221,7 +221,7 @@ namespace MessengerAPI {
     
     [ComImport()]
     [GuidAttribute("D6B0E4C9-FAD6-4885-B271-0DC5A584ADF8")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute((System.Int16)(4160))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IMessengerConversationWnd : MessengerAPI.IMessengerWindow {
         
         [DispIdAttribute(2053)]
@@ -296,7 +296,7 @@ namespace MessengerAPI {
     
     [ComImport()]
     [GuidAttribute("E1AF1038-B884-44CB-A535-1C3C11A3D1DB")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute((System.Int16)(4160))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IMessengerGroup {
         
         [DispIdAttribute(1667)]
@@ -329,7 +329,7 @@ namespace MessengerAPI {
     
     [ComImport()]
     [GuidAttribute("E1AF1028-B884-44CB-A535-1C3C11A3D1DB")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute((System.Int16)(4160))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [DefaultMemberAttribute("Item")]
     public interface IMessengerGroups : System.Collections.IEnumerable {
         
@@ -353,7 +353,7 @@ namespace MessengerAPI {
     
     [ComImport()]
     [GuidAttribute("D50C3286-0F89-48F8-B204-3604629DEE10")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute((System.Int16)(4160))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IMessenger2 {
         
         [DispIdAttribute(1311)]
@@ -380,7 +380,7 @@ namespace MessengerAPI {
     
     [ComImport()]
     [GuidAttribute("D6B0E4C8-FAD6-4885-B271-0DC5A584ADF8")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute((System.Int16)(4160))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IMessengerWindow {
         
         [DispIdAttribute(2053)]
